@@ -20,7 +20,7 @@ namespace Plugin.Extension.LogEventSinks
 
         public void Emit(LogEvent logEvent)
         {
-            var message = logEvent.RenderMessage(_formatProvider);
+            var message = logEvent.RenderMessage(_formatProvider ?? System.Globalization.CultureInfo.CurrentCulture);
 
             // Errors with an exception are checked first so the exception reaches the log; the
             // plain Error branch would drop it.
